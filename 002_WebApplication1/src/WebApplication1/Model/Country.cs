@@ -1,0 +1,11 @@
+/*
+ * Country record with a code and a name, both settable only during initialization.
+ */
+namespace WebApplication1.Model
+{
+    public class Country
+    {
+        public string Code { get; init; }
+        public string Name { get; init; }
+    }
+}

@@ -1,0 +1,13 @@
+/*
+ * State record with a numeric ID, country, name and local name, all set only at initialization.
+ */
+namespace WebApplication1.Model
+{
+    public class State
+    {
+        public int ID { get; init; }
+        public string Country { get; init; }
+        public string Name { get; init; }
+        public string LocalName { get; init; }
+    }
+}

@@ -1,0 +1,55 @@
+/*
+ * Reads four optional integers from the query string. If any is missing or not a number, it puts a
+ * message in ViewData and redirects to the Ex06 address with the same query; otherwise it formats
+ * all four into errMsg.
+ */
+using System;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.RazorPages;
+
+namespace WebApplication1.Pages
+{
+    public class Ex06Model : PageModel
+    {
+        public string errMsg;
+        public void OnGet(
+            int? nRowA, int? nColA,
+            int? nRowB, int? nColB
+        )
+        {
+            // Example: nRowA=1, nColA=2, nRowB=3, nColB=4 produces "1, 2, 3, 4".
+            string Format = "{0}, {1}, {2}, {3}";
+
+            if (
+                nRowA == null || nColA == null ||
+                nRowB == null || nColB == null
+            )
+            {
+                ViewData["ErrMsg"] = "錯誤";
+                /*
+                 * 把錯誤訊息實體化於 ViewData，之後 Razor 頁面再去 ViewData 裡面取值
+                 */
+
+                string queryString = new Uri(
+                    Microsoft.AspNetCore.Http.Extensions.UriHelper.GetDisplayUrl(
+                        Request
+                    )
+                ).Query;
+                // Uri.Query keeps the leading "?" and the original encoding, so appending it to
+                // this address rebuilds the same query.
+                string uri = "http://localhost:5000/Ex06";
+                Response.Redirect(uri + queryString);
+
+                return;
+            }
+            else
+            {
+                // 全部都有 回應於 URL 中，但值是必須葉上面檢驗的。
+                errMsg = string.Format(
+                    Format, nRowA, nColA, nRowB, nColB
+                );
+                return;
+            }
+        }
+    }
+}

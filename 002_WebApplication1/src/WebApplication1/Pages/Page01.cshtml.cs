@@ -1,0 +1,16 @@
+/*
+ * Page model whose OnGet does no work and sets no data.
+ */
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.RazorPages;
+
+namespace WebApplication1.Pages
+{
+    public class Page01Model : PageModel
+    {
+        public void OnGet()
+        {
+
+        }
+    }
+}

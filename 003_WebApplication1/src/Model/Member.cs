@@ -1,0 +1,9 @@
+namespace WebApplication1.Model
+{
+    public class Member
+    {
+        public string Name { get; init; }
+        public string Password { get; init; }
+        public string EMail { get; init; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace WebApplication1.Model
+{
+    public class State
+    {
+        public int ID { get; init; }
+        public string Country { get; init; }
+        public string Name { get; init; }
+        public string LocalName { get; init; }
+    }
+}

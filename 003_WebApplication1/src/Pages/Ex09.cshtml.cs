@@ -1,0 +1,19 @@
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.RazorPages;
+using System.Linq;
+using WebApplication1.Model;
+
+namespace WebApplication1.Pages
+{
+    public class Ex09Model : PageModel
+    {
+        public string Result = "(not found)";
+
+        public void OnGet()
+        {
+            var member = DB.Members.FirstOrDefault(m => (m.Name ?? "") == ((string)Request.Query["Username"] ?? "") && m.Password == ((string)Request.Query["Password"] ?? ""));
+            if (member != null)
+                Result = $"{member.Name}, <{member.EMail}>";
+        }
+    }
+}

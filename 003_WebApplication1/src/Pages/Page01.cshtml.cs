@@ -1,0 +1,13 @@
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.AspNetCore.Mvc.RazorPages;
+
+namespace WebApplication1.Pages
+{
+    public class Page01Model : PageModel
+    {
+        public void OnGet()
+        {
+            
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.AspNetCore.Mvc.RazorPages;
+
+namespace Day3.Pages
+{
+    public class Ex08Model : PageModel
+    {
+        public void OnGet()
+        {
+        }
+    }
+}
