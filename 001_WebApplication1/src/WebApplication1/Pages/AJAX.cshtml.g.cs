@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(WebApplication1.Pages.Pages_AJAX), @"mvc.1.0.razor-page", @"/Pages/AJAX.cshtml")]
 
 namespace WebApplication1.Pages
 {
