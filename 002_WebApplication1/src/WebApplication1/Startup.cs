@@ -18,6 +18,7 @@ namespace WebApplication1
         public Startup(IConfiguration configuration)
         {
             Configuration = configuration;
+            Model.DB.ConnString = configuration.GetConnectionString("MySql");
         }
 
         public IConfiguration Configuration { get; }

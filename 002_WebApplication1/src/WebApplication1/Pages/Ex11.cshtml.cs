@@ -22,7 +22,7 @@ namespace WebApplication1.Pages
 
             using MySqlConnection conn = new()
             {
-                ConnectionString = @"Server=db.example;User Id=demo_user;Password=<password>;Database=demo_db;"
+                ConnectionString = WebApplication1.Model.DB.ConnString
             };
             conn.Open();
 

@@ -21,7 +21,7 @@ namespace WebApplication1.Pages
                 }
                 else
                 {
-                    Response.Redirect($"Ex06B?nRowA={nRowA}&nColA={nColA}&nRowB={nRowB}&nColA={nColB}");
+                    Response.Redirect($"Ex06B?nRowA={nRowA}&nColA={nColA}&nRowB={nRowB}&nColB={nColB}");
                 }
             }
             else
