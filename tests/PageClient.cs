@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+
+namespace BackEnd.Tests
+{
+    /// <summary>
+    /// Reads pages as a browser shows them (entities decoded) and posts X through a page's own form.
+    /// </summary>
+    public static class PageClient
+    {
+        public static async Task<string> Text(this HttpClient client, string url)
+        {
+            HttpResponseMessage response = await client.GetAsync(url);
+            response.EnsureSuccessStatusCode();
+            return WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
+        }
+
+        public static async Task<string> PostX(this HttpClient client, string url, int x)
+        {
+            string form = await client.Text("/Page02");
+            string token = Regex.Match(form, "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(new Dictionary<string, string>
+            {
+                ["X"] = x.ToString(),
+                ["__RequestVerificationToken"] = token
+            }));
+            response.EnsureSuccessStatusCode();
+            return WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
+        }
+    }
+}
