@@ -43,22 +43,26 @@ namespace Microsoft.Extensions.Caching.SqlServer
             cmd.ExecuteNonQuery();
         }
 
-        public byte[] Get(string key)
-        {
-            Refresh(key);
-            using SqlConnection conn = new(options.ConnectionString);
-            SqlCommand cmd = Command(conn, "SELECT Value FROM {table} WHERE Id = @Id AND ExpiresAtTime > @Now", key);
-            conn.Open();
-            using SqlDataReader reader = cmd.ExecuteReader();
-            return reader.Read() ? (byte[])reader["Value"] : null;
-        }
-
-        public void Refresh(string key) => Execute(@"
+        private const string RefreshSql = @"
 UPDATE {table}
 SET ExpiresAtTime = CASE
     WHEN AbsoluteExpiration < DATE_ADD(@Now, INTERVAL SlidingExpirationInSeconds SECOND) THEN AbsoluteExpiration
     ELSE DATE_ADD(@Now, INTERVAL SlidingExpirationInSeconds SECOND) END
-WHERE Id = @Id AND ExpiresAtTime > @Now AND SlidingExpirationInSeconds IS NOT NULL", key);
+WHERE Id = @Id AND ExpiresAtTime > @Now AND SlidingExpirationInSeconds IS NOT NULL";
+
+        /// <summary>
+        /// Slides the entry's expiration and reads it on one connection.
+        /// </summary>
+        public byte[] Get(string key)
+        {
+            using SqlConnection conn = new(options.ConnectionString);
+            conn.Open();
+            Command(conn, RefreshSql, key).ExecuteNonQuery();
+            using SqlDataReader reader = Command(conn, "SELECT Value FROM {table} WHERE Id = @Id AND ExpiresAtTime > @Now", key).ExecuteReader();
+            return reader.Read() ? (byte[])reader["Value"] : null;
+        }
+
+        public void Refresh(string key) => Execute(RefreshSql, key);
 
         public void Remove(string key) => Execute("DELETE FROM {table} WHERE Id = @Id", key);
 
