@@ -39,11 +39,12 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public async Task Ex09FindsAMemberOnlyByNameAndPassword()
+        public async Task Ex09FindsAMemberOnlyByNameAndPasswordPosted()
         {
             var client = factory.CreateClient();
-            Assert.Contains("<p>alice, <alice@example.com></p>", await client.Text("/Ex09?Username=alice&Password=alice-pw"));
-            Assert.Contains("<p>(not found)</p>", await client.Text("/Ex09?Username=alice&Password=bob-pw"));
+            Assert.Contains("<p>alice, <alice@example.com></p>", await client.Post("/Ex09", new() { ["Username"] = "alice", ["Password"] = "alice-pw" }));
+            Assert.Contains("<p>(not found)</p>", await client.Post("/Ex09", new() { ["Username"] = "alice", ["Password"] = "bob-pw" }));
+            Assert.Contains("<p>(not found)</p>", await client.Text("/Ex09?Username=alice&Password=alice-pw"));
         }
 
         [Fact]

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 namespace BackEnd.Tests
 {
     /// <summary>
-    /// Reads pages as a browser shows them (entities decoded) and posts X through a page's own form.
+    /// Reads pages as a browser shows them (entities decoded) and posts fields through a page's own form.
     /// </summary>
     public static class PageClient
     {
@@ -18,15 +18,14 @@ namespace BackEnd.Tests
             return WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
         }
 
-        public static async Task<string> PostX(this HttpClient client, string url, int x)
+        public static Task<string> PostX(this HttpClient client, string url, int x)
+            => client.Post(url, new() { ["X"] = x.ToString() });
+
+        public static async Task<string> Post(this HttpClient client, string url, Dictionary<string, string> fields)
         {
             string form = await client.Text("/Page02");
-            string token = Regex.Match(form, "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
-            HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(new Dictionary<string, string>
-            {
-                ["X"] = x.ToString(),
-                ["__RequestVerificationToken"] = token
-            }));
+            fields["__RequestVerificationToken"] = Regex.Match(form, "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
+            HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(fields));
             response.EnsureSuccessStatusCode();
             return WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
         }

@@ -9,9 +9,9 @@ namespace WebApplication1.Pages
     {
         public string Result = "(not found)";
 
-        public void OnGet()
+        public void OnPost()
         {
-            var member = DB.Members.FirstOrDefault(m => (m.Name ?? "") == ((string)Request.Query["Username"] ?? "") && m.Password == ((string)Request.Query["Password"] ?? ""));
+            var member = DB.Members.FirstOrDefault(m => (m.Name ?? "") == ((string)Request.Form["Username"] ?? "") && m.Password == ((string)Request.Form["Password"] ?? ""));
             if (member != null)
                 Result = $"{member.Name}, <{member.EMail}>";
         }
