@@ -1,7 +1,9 @@
 extern alias App002;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Mvc.Testing;
+using MySql.Data.MySqlClient;
 using Xunit;
+using DB = App002::WebApplication1.Model.DB;
 using Program = App002::WebApplication1.Program;
 
 namespace BackEnd.Tests
@@ -31,12 +33,11 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public async Task Ex06FormatsTheFourSizesOrRedirectsWhenOneIsMissing()
+        public async Task Ex06FormatsTheFourSizesOrShowsTheErrorWhenOneIsMissing()
         {
             var client = factory.CreateClient(new WebApplicationFactoryClientOptions { AllowAutoRedirect = false });
             Assert.Contains("<p>1, 2, 3, 4</p>", await client.Text("/Ex06?nRowA=1&nColA=2&nRowB=3&nColB=4"));
-            var response = await client.GetAsync("/Ex06?nRowA=1&nColA=2");
-            Assert.Equal("http://localhost:5000/Ex06?nRowA=1&nColA=2", response.Headers.Location.ToString());
+            Assert.Contains("<p>錯誤</p>", await client.Text("/Ex06?nRowA=1&nColA=2"));
         }
 
         [Fact]
@@ -59,6 +60,17 @@ namespace BackEnd.Tests
             var client = factory.CreateClient();
             Assert.Contains("<p>Alberta<BR/>British Columbia<BR/>", await client.Text("/Ex10?country=Canada"));
             Assert.Contains("<p></p>", await client.Text("/Ex10?country=Atlantis"));
+            using var conn = new MySqlConnection(DB.ConnString);
+            conn.Open();
+            new MySqlCommand("INSERT INTO Country (Code, Name) VALUES ('ZZZ', 'Testland'); INSERT INTO State VALUES (9999, 'ZZZ', 'Test State', NULL)", conn).ExecuteNonQuery();
+            try
+            {
+                Assert.Contains("<p>Test State<BR/></p>", await client.Text("/Ex10?country=Testland"));
+            }
+            finally
+            {
+                new MySqlCommand("DELETE FROM State WHERE ID = 9999; DELETE FROM Country WHERE Code = 'ZZZ'", conn).ExecuteNonQuery();
+            }
         }
 
         [Fact]

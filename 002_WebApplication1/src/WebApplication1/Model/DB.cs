@@ -21,10 +21,10 @@ namespace WebApplication1.Model
 
         public static IEnumerable<State> FindState(string countryName)
         {
-            MySqlConnection conn = new(ConnString);
+            using MySqlConnection conn = new(ConnString);
             conn.Open();
 
-            MySqlCommand command = conn.CreateCommand();
+            using MySqlCommand command = conn.CreateCommand();
 
             command.CommandText = "SELECT code FROM Country WHERE Name = @name";
             command.Parameters.Add(
@@ -82,7 +82,7 @@ WHERE
                     {
                         Country = reader.GetString(0),
                         Name = reader.GetString(1),
-                        LocalName = reader.GetString(2),
+                        LocalName = reader.IsDBNull(2) ? null : reader.GetString(2),
                     };
                 }
 

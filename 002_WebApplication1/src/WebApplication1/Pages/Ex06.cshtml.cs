@@ -1,7 +1,6 @@
 /*
  * Reads four optional integers from the query string. If any is missing or not a number, it puts a
- * message in ViewData and redirects to the Ex06 address with the same query; otherwise it formats
- * all four into errMsg.
+ * message in ViewData, which the page shows; otherwise it formats all four into errMsg.
  */
 using System;
 using Microsoft.AspNetCore.Mvc;
@@ -29,16 +28,6 @@ namespace WebApplication1.Pages
                 /*
                  * 把錯誤訊息實體化於 ViewData，之後 Razor 頁面再去 ViewData 裡面取值
                  */
-
-                string queryString = new Uri(
-                    Microsoft.AspNetCore.Http.Extensions.UriHelper.GetDisplayUrl(
-                        Request
-                    )
-                ).Query;
-                // Uri.Query keeps the leading "?" and the original encoding, so appending it to
-                // this address rebuilds the same query.
-                string uri = "http://localhost:5000/Ex06";
-                Response.Redirect(uri + queryString);
 
                 return;
             }
