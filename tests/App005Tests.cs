@@ -46,8 +46,8 @@ namespace BackEnd.Tests
         {
             var client = factory.CreateClient();
             Assert.Contains("Name: Hello</p>\n<p>Counter: </p>", await client.Text("/Ex07"));
-            Assert.Contains("Counter: 0</p>", await client.Text("/Ex07"));
             Assert.Contains("Counter: 1</p>", await client.Text("/Ex07"));
+            Assert.Contains("Counter: 2</p>", await client.Text("/Ex07"));
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace WebApplication1.Pages
             Now = HttpContext.Session.Get<DateTime>(SessionKeyNow);
 
             Counter = HttpContext.Session.GetInt32(SessionKeyCounter);
-            HttpContext.Session.SetInt32(SessionKeyCounter, (1 + Counter) ?? 0);
+            HttpContext.Session.SetInt32(SessionKeyCounter, (Counter ?? 0) + 1);
         }
     }
 }
