@@ -56,6 +56,8 @@ namespace BackEnd.Tests
             Assert.Contains("Result: 24", await client.Text("/Page02?X=4"));
             Assert.Contains("Result: 120", await client.PostX("/Page02?handler=Submit", 5));
             Assert.Contains("Result: 0", await client.PostX("/Page02", 0));
+            Assert.Contains("Result: 6227020800", await client.PostX("/Page02", 13));
+            await Assert.ThrowsAsync<System.Net.Http.HttpRequestException>(() => client.PostX("/Page02", 21));
         }
 
         [Fact]
@@ -83,6 +85,11 @@ namespace BackEnd.Tests
             int bolivia = page.IndexOf("<td>Bolivia</td>"), australia = page.IndexOf("<td>Australia</td>"), israel = page.IndexOf("<td>Israel</td>");
             Assert.True(bolivia > 0 && bolivia < australia && australia < israel, page);
             Assert.DoesNotContain("<td>Brunei</td>", page);
+            string folder = Directory.CreateTempSubdirectory().FullName;
+            File.Copy("Countries.xsd", Path.Combine(folder, "Countries.xsd"));
+            File.WriteAllText(Path.Combine(folder, "Countries.xml"), "<Countries><Country><CountryName_ENG>Monaco</CountryName_ENG></Country></Countries>");
+            Directory.SetCurrentDirectory(folder);
+            Assert.Contains("<td>Monaco</td>", await factory.CreateClient().Text("/Ex15"));
         }
     }
 }

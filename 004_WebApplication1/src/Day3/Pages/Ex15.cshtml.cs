@@ -32,7 +32,7 @@ namespace Day3.Pages
                                 CapitalCity_ENG = c.Element("CapitalCity_ENG")?.Value, // must mach the properties names in Countries.xsd
                                 States = new
                                 {
-                                    State = c.Element("States").Elements("State").Select(x => new 
+                                    State = c.Elements("States").Elements("State").Select(x => new 
                                     {
                                         StateName_ENG = x.Element("StateName_ENG")?.Value
                                     }).ToList()

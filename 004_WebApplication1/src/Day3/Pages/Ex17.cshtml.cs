@@ -15,7 +15,7 @@ namespace Day3.Pages
         {
             var countries = from c in XDocument.Load("Countries.xml").Element("Countries").Elements("Country")
                             where ((string)c.Element("CountryName_ENG") == "Israel")
-                            select c.Element("States").Elements().Count();
+                            select c.Elements("States").Elements().Count();
             // First throws InvalidOperationException when no country matches.
             TotalNumberOfStates = countries.First();
         }

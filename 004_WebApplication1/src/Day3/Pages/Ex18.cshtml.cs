@@ -28,7 +28,7 @@ namespace Day3.Pages
             // Check if Israel was found and count its states
             if (israel != null)
             {
-                var states = israel.Element("States").Elements("State");
+                var states = israel.Elements("States").Elements("State");
                 TotalNumberOfStates = states.Count();
             }
         }

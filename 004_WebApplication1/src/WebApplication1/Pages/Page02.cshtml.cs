@@ -9,14 +9,14 @@ namespace WebApplication1.Pages
 {
     public class Page02Model : PageModel
     {
-        public int Result;
+        public long Result;
         public void OnGet(int X)
         {
             Result = 1;
-            // X of 4 gives 1*1*2*3*4 = 24, and X of 0 leaves 1. From 13 upward the product is
-            // beyond int's range, since 13! is 6,227,020,800.
+            // X of 4 gives 1*1*2*3*4 = 24, and X of 0 leaves 1. From 21 upward the product is
+            // beyond long's range, so the multiplication throws rather than give a wrong result.
             for (int i = 1; i <= X; i++)
-                Result *= i;
+                Result = checked(Result * i);
         }
         // post refrences "submit"
         public void OnPostSubmit(int X)
