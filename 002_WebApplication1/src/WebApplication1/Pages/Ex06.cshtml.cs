@@ -2,7 +2,6 @@
  * Reads four optional integers from the query string. If any is missing or not a number, it puts a
  * message in ViewData, which the page shows; otherwise it formats all four into errMsg.
  */
-using System;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
 
