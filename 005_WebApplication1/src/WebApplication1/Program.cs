@@ -58,8 +58,6 @@ namespace WebApplication1
                 app.UseHsts();
             }
 
-            IHostBuilder Host2 = Host.CreateDefaultBuilder();
-
             app.UseHttpsRedirection();
             app.UseStaticFiles();
 

@@ -12,12 +12,12 @@ namespace WebApplication1.Pages
     {
         public void OnGet()
         {
-            int? counter = (HttpContext.Session.GetInt32(
+            int counter = (HttpContext.Session.GetInt32(
                 "_Counter"
             ) ?? 0) + 1;
 
             HttpContext.Session.SetInt32(
-                "_Counter", (int)counter
+                "_Counter", counter
             );
         }
     }
