@@ -33,21 +33,21 @@ namespace WebApplication1.Model
         
             MySqlDataReader reader = command.ExecuteReader();
 
-            string ? value = null;
+            string countryCode = null;
             // Only the first matching row is read; if several countries share the name, only the
             // first code is used.
             if (reader.Read())
             {
-                value = reader.GetString(
+                countryCode = reader.GetString(
                    0
                 );
             }
 
             reader.Close();
 
-            // A name with no match leaves value null, so the sequence is empty and the method only
-            // closes the connection.
-            if (value != null)
+            // A name with no match leaves countryCode null, so the sequence is empty and the method
+            // only closes the connection.
+            if (countryCode != null)
             {
                 command.CommandText = @"
 SELECT
@@ -68,7 +68,7 @@ WHERE
                 command.Parameters.Clear();
                 // Clear removes @name before @countryCode is bound on the same reused command.
                 command.Parameters.Add(
-                    new MySqlParameter("@countryCode", value)
+                    new MySqlParameter("@countryCode", countryCode)
                 );
 
                 reader = command.ExecuteReader();

@@ -16,9 +16,9 @@ namespace WebApplication1.Model
             using (SqlConnection conn = new SqlConnection(ConnString))
             {
                 string sqlCountry = "SELECT * FROM Country";
-                SqlCommand cmCountry = new SqlCommand(sqlCountry, conn);
+                SqlCommand cmd = new SqlCommand(sqlCountry, conn);
                 conn.Open();
-                using (SqlDataReader rdr = cmCountry.ExecuteReader())
+                using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
                     {
@@ -33,9 +33,8 @@ namespace WebApplication1.Model
 
 
                 string sqlState = "SELECT * FROM State";
-                SqlCommand cmdState = cmCountry;
-                cmdState.CommandText = sqlState;
-                using (SqlDataReader rdr = cmdState.ExecuteReader())
+                cmd.CommandText = sqlState;
+                using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
                     {
@@ -52,9 +51,8 @@ namespace WebApplication1.Model
 
 
                 string sqlMember = "SELECT * FROM Member";
-                SqlCommand cmdMember = cmCountry;
-                cmdMember.CommandText = sqlMember;
-                using (SqlDataReader rdr = cmdMember.ExecuteReader())
+                cmd.CommandText = sqlMember;
+                using (SqlDataReader rdr = cmd.ExecuteReader())
                 {
                     while (rdr.Read())
                     {
