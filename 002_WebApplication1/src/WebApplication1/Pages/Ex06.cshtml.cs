@@ -1,6 +1,6 @@
 /*
  * Reads four optional integers from the query string. If any is missing or not a number, it puts a
- * message in ViewData, which the page shows; otherwise it formats all four into errMsg.
+ * message in ViewData, which the page shows; otherwise it formats all four into Sizes.
  */
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.RazorPages;
@@ -9,7 +9,7 @@ namespace WebApplication1.Pages
 {
     public class Ex06Model : PageModel
     {
-        public string errMsg;
+        public string Sizes;
         public void OnGet(
             int? nRowA, int? nColA,
             int? nRowB, int? nColB
@@ -33,7 +33,7 @@ namespace WebApplication1.Pages
             else
             {
                 // 全部都有 回應於 URL 中，但值是必須葉上面檢驗的。
-                errMsg = string.Format(
+                Sizes = string.Format(
                     Format, nRowA, nColA, nRowB, nColB
                 );
                 return;
