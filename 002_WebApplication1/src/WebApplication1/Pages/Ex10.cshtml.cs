@@ -1,6 +1,6 @@
 /*
  * Takes a country name from the query string, gets its states from DB.FindState, and joins their
- * names into Country with an HTML line break after each; an unknown country gives an empty string.
+ * names into States with an HTML line break after each; an unknown country gives an empty string.
  */
 using System.Linq;
 using Microsoft.AspNetCore.Mvc;
@@ -12,7 +12,7 @@ namespace WebApplication1.Pages
 {
     public class Ex10Model : PageModel
     {
-        public string Country;
+        public string States;
 
         /*
          * 前端傳送過來的資料指定國家，例如
@@ -31,7 +31,7 @@ namespace WebApplication1.Pages
                 );
             }
 
-            Country = stringBuilder.ToString();
+            States = stringBuilder.ToString();
         }
     }
 }
