@@ -23,7 +23,7 @@ namespace BackEnd.Tests
 
         public static async Task<string> Post(this HttpClient client, string url, Dictionary<string, string> fields)
         {
-            string form = await client.Text("/Page02");
+            string form = await client.Text(url.Split('?')[0]);
             fields["__RequestVerificationToken"] = Regex.Match(form, "__RequestVerificationToken\" type=\"hidden\" value=\"([^\"]+)\"").Groups[1].Value;
             HttpResponseMessage response = await client.PostAsync(url, new FormUrlEncodedContent(fields));
             response.EnsureSuccessStatusCode();
